@@ -125,7 +125,15 @@ namespace Microsoft.SmallBasic.Library
     {
       set
       {
-        Run(() => form.FormBorderStyle = Primitive.ConvertToBoolean(value) ? FormBorderStyle.Sizable : FormBorderStyle.FixedSingle);
+        Run(() =>
+        {
+          form.FormBorderStyle = Primitive.ConvertToBoolean(value) ? FormBorderStyle.Sizable : FormBorderStyle.FixedSingle;
+          if (Primitive.ConvertToBoolean(value))
+          {
+            // Mono keeps a fixed border's size limits until the maximum size is set again.
+            form.MaximumSize = new Size(20000, 20000);
+          }
+        });
       }
     }
 
