@@ -115,6 +115,7 @@ internal sealed class _SmallBasicProgram
     x = x + l + (Primitive)2;
     drawsquare();
     GraphicsWindow.KeyDown += new SmallBasicCallback(keygrabber);
+    Controls.ButtonClicked += new SmallBasicCallback(getbutton);
     Turtle.PenUp();
     test();
     TextWindow.PauseIfVisible();
@@ -244,10 +245,10 @@ internal sealed class _SmallBasicProgram
     }
 
     Turtle.PenDown();
-    i = (Primitive)1;
+    w = (Primitive)1;
     while (true)
     {
-      if (!Primitive.ConvertToBoolean(i <= (Primitive)4))
+      if (!Primitive.ConvertToBoolean(w <= (Primitive)4))
       {
         break;
       }
@@ -255,7 +256,7 @@ internal sealed class _SmallBasicProgram
       Turtle.TurnRight();
       Turtle.Move(l / z);
       Turtle.Hide();
-      i += (Primitive)1;
+      w += (Primitive)1;
     }
 
     Turtle.PenUp();
@@ -828,80 +829,80 @@ internal sealed class _SmallBasicProgram
   internal static void sr()
   {
     checkerrors();
-    i = (Primitive)1;
+    e = (Primitive)1;
     while (true)
     {
-      if (!Primitive.ConvertToBoolean(i <= Array.GetItemCount(sprites_g1)))
+      if (!Primitive.ConvertToBoolean(e <= Array.GetItemCount(sprites_g1)))
       {
         break;
       }
 
-      if (Primitive.ConvertToBoolean(Primitive.GetArrayValue(sprites_g1, i) == s))
+      if (Primitive.ConvertToBoolean(Primitive.GetArrayValue(sprites_g1, e) == s))
       {
-        spritesx_g1 = Primitive.SetArrayValue(Primitive.GetArrayValue(spritesx_g1, i) + l, spritesx_g1, i);
+        spritesx_g1 = Primitive.SetArrayValue(Primitive.GetArrayValue(spritesx_g1, e) + l, spritesx_g1, e);
       }
 
-      i += (Primitive)1;
+      e += (Primitive)1;
     }
   }
 
   internal static void sl()
   {
     checkerrors();
-    i = (Primitive)1;
+    e = (Primitive)1;
     while (true)
     {
-      if (!Primitive.ConvertToBoolean(i <= Array.GetItemCount(sprites_g1)))
+      if (!Primitive.ConvertToBoolean(e <= Array.GetItemCount(sprites_g1)))
       {
         break;
       }
 
-      if (Primitive.ConvertToBoolean(Primitive.GetArrayValue(sprites_g1, i) == s))
+      if (Primitive.ConvertToBoolean(Primitive.GetArrayValue(sprites_g1, e) == s))
       {
-        spritesx_g1 = Primitive.SetArrayValue(Primitive.GetArrayValue(spritesx_g1, i) - l, spritesx_g1, i);
+        spritesx_g1 = Primitive.SetArrayValue(Primitive.GetArrayValue(spritesx_g1, e) - l, spritesx_g1, e);
       }
 
-      i += (Primitive)1;
+      e += (Primitive)1;
     }
   }
 
   internal static void sd()
   {
     checkerrors();
-    i = (Primitive)1;
+    e = (Primitive)1;
     while (true)
     {
-      if (!Primitive.ConvertToBoolean(i <= Array.GetItemCount(sprites_g1)))
+      if (!Primitive.ConvertToBoolean(e <= Array.GetItemCount(sprites_g1)))
       {
         break;
       }
 
-      if (Primitive.ConvertToBoolean(Primitive.GetArrayValue(sprites_g1, i) == s))
+      if (Primitive.ConvertToBoolean(Primitive.GetArrayValue(sprites_g1, e) == s))
       {
-        spritesy_g1 = Primitive.SetArrayValue(Primitive.GetArrayValue(spritesy_g1, i) + l, spritesy_g1, i);
+        spritesy_g1 = Primitive.SetArrayValue(Primitive.GetArrayValue(spritesy_g1, e) + l, spritesy_g1, e);
       }
 
-      i += (Primitive)1;
+      e += (Primitive)1;
     }
   }
 
   internal static void su()
   {
     checkerrors();
-    i = (Primitive)1;
+    e = (Primitive)1;
     while (true)
     {
-      if (!Primitive.ConvertToBoolean(i <= Array.GetItemCount(sprites_g1)))
+      if (!Primitive.ConvertToBoolean(e <= Array.GetItemCount(sprites_g1)))
       {
         break;
       }
 
-      if (Primitive.ConvertToBoolean(Primitive.GetArrayValue(sprites_g1, i) == s))
+      if (Primitive.ConvertToBoolean(Primitive.GetArrayValue(sprites_g1, e) == s))
       {
-        spritesy_g1 = Primitive.SetArrayValue(Primitive.GetArrayValue(spritesy_g1, i) - l, spritesy_g1, i);
+        spritesy_g1 = Primitive.SetArrayValue(Primitive.GetArrayValue(spritesy_g1, e) - l, spritesy_g1, e);
       }
 
-      i += (Primitive)1;
+      e += (Primitive)1;
     }
   }
 
@@ -935,7 +936,7 @@ internal sealed class _SmallBasicProgram
     File.WriteContents(path + id + (Primitive)"_Xlevel.data", spritesx_g1);
     txt = File.ReadLine(path + id + (Primitive)"_Xlevel.data", (Primitive)1);
     File.WriteLine(path + id + (Primitive)"_Ylevel.data", (Primitive)1, (Primitive)"");
-    File.WriteContents(path + id + (Primitive)"_YLevel.data", spritesy_g1);
+    File.WriteContents(path + id + (Primitive)"_Ylevel.data", spritesy_g1);
     txt = File.ReadLine(path + id + (Primitive)"_Ylevel.data", (Primitive)1);
     File.WriteLine(path + id + (Primitive)"_Zlevel.data", (Primitive)1, (Primitive)"");
     File.WriteContents(path + id + (Primitive)"_Zlevel.data", spritesz_g1);

@@ -44,6 +44,32 @@ internal static class Pgl
     return main;
   }
 
+  // Before each test: the window cleared, the shape's variables and the sprites as settings() leaves them.
+  internal static void Reset()
+  {
+    Window.ToString();
+    GraphicsWindow.Clear();
+    Set("gridsnap", "false");
+    Set("z", 1);
+    Set("l", 40);
+    Set("c", "Black");
+    Set("sprites_g1", "0=;");
+    Set("spritesx_g1", "0=300;");
+    Set("spritesy_g1", "0=300;");
+    Set("spritesz_g1", "0=1;");
+    Set("i", 0);
+    Output();
+  }
+
+  // Keeps the object at x, y as the next sprite, as a game's author does.
+  internal static void NewSprite(Primitive name, Primitive x, Primitive y)
+  {
+    Set("object", name);
+    Set("x", x);
+    Set("y", y);
+    _SmallBasicProgram.newsprite();
+  }
+
   private static T WaitFor<T>(Func<T> found) where T : class
   {
     for (int tries = 0; tries < 600; tries++)
