@@ -11,6 +11,22 @@ public class SpriteTests
   }
 
   [Fact]
+  public void SpritesAreKeptDrawnAndErased()
+  {
+    Pgl.NewSprite("Square", 100, 100);
+    Pgl.NewSprite("Circle", 200, 100);
+    Assert.Equal("0=;1=Square;2=Circle;", Pgl.Get("sprites_g1").ToString());
+    Assert.Contains("Square\n100\n100\n1\nCircle\n200\n100\n1\nNew Sprite Saved", Pgl.Output());
+    _SmallBasicProgram.multiredrawsprite();
+    Bitmap picture = Pgl.Picture();
+    Assert.True(picture.Shows(120, 100, Color.Black) && picture.Shows(200, 100, Color.Black));
+    _SmallBasicProgram.clearspritefile();
+    picture = Pgl.Picture();
+    Assert.True(picture.Shows(120, 100, Color.LightBlue) && picture.Shows(200, 100, Color.LightBlue));
+    Assert.Equal("Black", Pgl.Get("c").ToString());
+  }
+
+  [Fact]
   public void NewspriteAfterDrawsquareKeepsTheFirstSprite()
   {
     Pgl.Set("x", 100);
@@ -59,5 +75,30 @@ public class SpriteTests
     _SmallBasicProgram.loadsprfile();
     Assert.Equal(saved, System.Array.ConvertAll(arrays, name => Pgl.Get(name).ToString()));
     Assert.Equal("0=300;1=150;2=250;", Pgl.Get("spritesy_g1").ToString());
+  }
+
+  [Fact]
+  public void ScenesLoadSceneZeroOverOrInsteadOfTheWindow()
+  {
+    string[] files = { "object", "Xlevel", "Ylevel", "Zlevel" };
+    string[] arrays = { "0=;1=Square;", "0=300;1=100;", "0=300;1=100;", "0=1;1=1;" };
+    for (int each = 0; each < files.Length; each++)
+    {
+      System.IO.File.WriteAllText(Path.Combine(Program.Directory.ToString(), "0_" + files[each] + ".data"), arrays[each]);
+    }
+
+    // multiredrawsprite draws as many sprites as the game has kept (i): this game has kept one.
+    Pgl.NewSprite("Circle", 400, 400);
+    Pgl.Set("x", 600);
+    Pgl.Set("y", 600);
+    _SmallBasicProgram.drawsquare();
+    Pgl.Set("idc", 5);
+    _SmallBasicProgram.newlayeredscene();
+    Bitmap picture = Pgl.Picture();
+    Assert.True(picture.Shows(120, 100, Color.Black) && picture.Shows(620, 600, Color.Black));
+    Assert.Equal("0=300;1=100;", Pgl.Get("spritesy_g1").ToString());
+    _SmallBasicProgram.newscene();
+    picture = Pgl.Picture();
+    Assert.True(picture.Shows(120, 100, Color.Black) && picture.Shows(620, 600, Color.LightBlue));
   }
 }
