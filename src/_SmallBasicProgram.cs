@@ -954,6 +954,7 @@ internal sealed class _SmallBasicProgram
     TextWindow.WriteLine(spritesy_g1);
     spritesz_g1 = File.ReadContents(path + idc + (Primitive)"_Zlevel.data");
     TextWindow.WriteLine(spritesz_g1);
+    i = Array.GetItemCount(sprites_g1) - (Primitive)1;
   }
 
   internal static void newscene()

@@ -87,8 +87,6 @@ public class SpriteTests
       System.IO.File.WriteAllText(Path.Combine(Program.Directory.ToString(), "0_" + files[each] + ".data"), arrays[each]);
     }
 
-    // multiredrawsprite draws as many sprites as the game has kept (i): this game has kept one.
-    Pgl.NewSprite("Circle", 400, 400);
     Pgl.Set("x", 600);
     Pgl.Set("y", 600);
     _SmallBasicProgram.drawsquare();
@@ -100,5 +98,7 @@ public class SpriteTests
     _SmallBasicProgram.newscene();
     picture = Pgl.Picture();
     Assert.True(picture.Shows(120, 100, Color.Black) && picture.Shows(620, 600, Color.LightBlue));
+    Pgl.NewSprite("Circle", 400, 400);
+    Assert.Equal("0=;1=Square;2=Circle;", Pgl.Get("sprites_g1").ToString());
   }
 }
