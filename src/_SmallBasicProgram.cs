@@ -908,7 +908,6 @@ internal sealed class _SmallBasicProgram
 
   internal static void gravitysprite()
   {
-    @object = @object;
     GraphicsWindow.PenColor = c;
     newsprite();
     setup();
