@@ -40,7 +40,7 @@ internal sealed class _SmallBasicProgram
 
   private static Primitive collide;
 
-  private static Primitive gavity;
+  private static Primitive gravity;
 
   private static Primitive gx;
 
@@ -295,7 +295,7 @@ internal sealed class _SmallBasicProgram
     gridsnap = (Primitive)"false";
     sounds = (Primitive)"false";
     collide = (Primitive)"false";
-    gavity = (Primitive)"false";
+    gravity = (Primitive)"false";
     GraphicsWindow.Hide();
     TextWindow.WriteLine((Primitive)"Click The Okay Button To Continue Or If That Doesn't Work Press Enter In The Terminal");
     TextWindow.WriteLine((Primitive)"Using PGL Framework For Version 0.0.6");
