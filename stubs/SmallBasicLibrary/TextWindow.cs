@@ -8,8 +8,6 @@ namespace Microsoft.SmallBasic.Library
   {
     private static bool visible;
 
-    private static Primitive top = 0;
-
     public static Primitive ForegroundColor
     {
       set
@@ -26,12 +24,11 @@ namespace Microsoft.SmallBasic.Library
       }
     }
 
-    // A terminal cannot be moved: the value is kept.
+    // A terminal cannot be moved.
     public static Primitive Top
     {
       set
       {
-        top = value;
       }
     }
 

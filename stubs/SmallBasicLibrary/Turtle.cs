@@ -12,8 +12,6 @@ namespace Microsoft.SmallBasic.Library
 
     private static bool penDown = true;
 
-    private static Primitive speed = 5;
-
     public static Primitive Angle
     {
       get
@@ -22,12 +20,11 @@ namespace Microsoft.SmallBasic.Library
       }
     }
 
-    // Lines are drawn at once: the speed is kept.
+    // Lines are drawn at once, whatever the speed.
     public static Primitive Speed
     {
       set
       {
-        speed = value;
       }
     }
 
